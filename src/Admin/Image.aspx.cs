@@ -1,0 +1,47 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace MySite.Admin
+{
+    public partial class WebForm3 : System.Web.UI.Page
+    { 
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            
+        }
+
+        protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
+        {
+            
+            string filename = "top";
+            if (FileUpload1.HasFile)
+            {
+                if (FileUpload1.PostedFile.ContentLength>40)
+                {
+                    string filepath=FileUpload1.PostedFile.FileName;
+                    string ext=filepath.Substring(filepath.LastIndexOf("."));
+                    ext=ext.ToLower();
+                    string typeimg=FileUpload1.PostedFile.ContentType;
+                    if (ext==".jpg")
+                    {
+                        FileUpload1.SaveAs(Server.MapPath("/Master/Css/top.jpg"));
+                        Image1.ImageUrl = "/NewsImage/" + filename + ext;
+                        lblmsg.Text = "ذخیره اطلاعات با موفقیت انجام گردید";
+                        
+                    }else
+                        lblmsg.Text="فرمت فایل jpg مورد قبول می باشد";
+                }else
+                    lblmsg.Text="حجم فایل انتخابی از 40 کیلو بایت بیشتر نباید باشد";
+                
+            }else
+            {
+                lblmsg.Text="تصویری برای لوگوی سایت انتخاب نشده است";
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace MySite.Admin
+{
+    public partial class WebForm5 : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            ConnectionClass con = new ConnectionClass();
+            con.View("SELECT     id , username, Email, Date_Register FROM info", GridView1);
+            GridView1.DataBind();
+        }
+    }
+}

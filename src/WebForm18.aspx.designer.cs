@@ -1,0 +1,8 @@
+namespace MySite
+{
+    public partial class WebForm18
+    {
+        protected global::System.Web.UI.WebControls.Label Label5;
+        protected global::System.Web.UI.WebControls.GridView GridView1;
+    }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace MySite
+{
+    public partial class WebForm3 : System.Web.UI.Page
+    {
+        ConnectionClass con = new ConnectionClass();
+        Date_ dt = new Date_();
+        string ips = System.Net.Dns.GetHostName();
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            if (Application["Username"] != null)
+            {
+                con.Back_Query("update io set exity ='" + dt.CrentTime_Date() + "' where username='" + Application["username"].ToString().Replace("'", "''") + "'");
+
+                Application["Username"] = null;
+                Response.Redirect("~/Default.aspx");
+            }
+
+        }
+        protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
+        {
+
+            if (con.Back_Query("select username from info where username='" + txtuser.Text.Replace("'", "''") + "' and password='" + txtpass.Text.Replace("'", "''") + "' ") != "0")
+            {
+                con.ExecuteNonQuery("insert into io values(N'" + txtuser.Text.Replace("'", "''") + "',N'" + ips + "',N'" + dt.CrentTime_Date() + "',N'0')");
+
+
+                Application["Username"] = txtuser.Text;
+                Response.Redirect("~/Default.aspx");
+            }
+            else
+            {
+
+                lblerror.Text = "نام کاربری یا رمز عبور معتبر  نمی باشد";
+            }
+
+        }
+    }
+}
