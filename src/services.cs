@@ -14,7 +14,7 @@ namespace MySite
 {
    internal class ConnectionClass
    {
-       public string ConnectionString = "Data Source=db-server.example\\local;Initial Catalog=UniBook;User ID=<db-user>;Password=<db-password>";
+       public string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["UniBook"].ConnectionString;
        SqlCommand command = new SqlCommand();
        SqlConnection connection = new SqlConnection();
        #region Function
