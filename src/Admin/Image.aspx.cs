@@ -30,7 +30,7 @@ namespace MySite.Admin
                     if (ext==".jpg")
                     {
                         FileUpload1.SaveAs(Server.MapPath("/Master/Css/top.jpg"));
-                        Image1.ImageUrl = "/NewsImage/" + filename + ext;
+                        Image1.ImageUrl = "/Master/Css/" + filename + ext;
                         lblmsg.Text = "ذخیره اطلاعات با موفقیت انجام گردید";
                         
                     }else

@@ -28,7 +28,7 @@ namespace MySite.Admin
                     if (extension == ".jpg")
                     {
                         FileUpload1.SaveAs(Server.MapPath("/Master/Css/"+ p + ".jpg"));                        
-                        Image1.ImageUrl = "/NewsImage/" + p + extension;
+                        Image1.ImageUrl = "/Master/Css/" + p + extension;
                         lblmsg.Text = "ذخیره اطلاعات با موفقیت انجام گردید";
                     }
                     else

@@ -1,0 +1,8 @@
+<%@ Page Title="نظرات کاربران" Language="C#" MasterPageFile="~/Admin/Site1.Master" AutoEventWireup="true" CodeBehind="WebForm16.aspx.cs" Inherits="MySite.Admin.WebForm16" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
+</asp:Content>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h3>نظرات کاربران</h3>
+    <asp:GridView ID="GridView1" runat="server" CellPadding="4">
+    </asp:GridView>
+</asp:Content>

@@ -1,0 +1,10 @@
+<%@ Page Title="درباره ما" Language="C#" MasterPageFile="~/Admin/Site1.Master" AutoEventWireup="true" CodeBehind="WebForm8.aspx.cs" Inherits="MySite.Admin.WebForm8" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="head" runat="server">
+</asp:Content>
+<asp:Content ID="Content2" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <h3>درباره ما</h3>
+    متن فعلی: <asp:Label ID="Label1" runat="server"></asp:Label><br />
+    <asp:TextBox ID="TextBox1" runat="server" TextMode="MultiLine" Rows="8" Width="500px"></asp:TextBox><br />
+    <asp:ImageButton ID="ImageButton1" runat="server" ImageUrl="~/Images/button.gif" AlternateText="ثبت" ToolTip="ثبت" OnClick="ImageButton1_Click" /><br />
+    <asp:Label ID="Label2" runat="server" ForeColor="Green"></asp:Label>
+</asp:Content>
