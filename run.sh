@@ -54,6 +54,6 @@ case "${1:-start}" in
     cp src/Master/Css/top.jpg src/Master/Css/Body.jpg "$RUN/"
     trap 'stop; cp "$RUN/top.jpg" "$RUN/Body.jpg" src/Master/Css/' EXIT
     start
-    MAILDIR="$RUN/Maildir" dotnet test tests/SiteTests -nologo
+    MAILDIR="$RUN/Maildir" DATABASE="$RUN/UniBook.db" dotnet test tests/SiteTests -nologo
     ;;
 esac

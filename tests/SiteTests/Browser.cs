@@ -27,12 +27,12 @@ public class Browser
         return Html;
     }
 
-    // The full name of the control whose ID (or the end of whose name) is id.
+    // The full name of the control whose ID (or the end of whose name) is id; the page's own before the master's.
     public string Name(string id)
     {
-        var m = Regex.Match(Html, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"");
-        Assert.True(m.Success, "no control " + id + " on " + Url);
-        return m.Groups[1].Value;
+        var names = Regex.Matches(Html, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"").Select(m => m.Groups[1].Value);
+        Assert.True(names.Any(), "no control " + id + " on " + Url);
+        return names.OrderByDescending(n => n.Length).First();
     }
 
     static string Attribute(string tag, string name)
