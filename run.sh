@@ -27,13 +27,13 @@ wait_port() {
 }
 
 start() {
-  mkdir -p "$RUN/Maildir" src/UserImage
+  mkdir -p "$RUN" src/UserImage
   dotnet stubs/TdsSqlite/bin/Debug/net10.0/TdsSqlite.dll 14330 "$RUN/UniBook.db" src/App_Data/UniBook.sql >"$RUN/tds.log" 2>&1 &
   echo $! >"$RUN/tds.pid"
   /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$RUN/Maildir" >"$RUN/smtp.log" 2>&1 &
   echo $! >"$RUN/smtp.pid"
   wait_port 14330; wait_port 2525
-  fastcgi-mono-server4 /applications=/:"$ROOT/src/" /socket=tcp:127.0.0.1:9000 >"$RUN/fastcgi.log" 2>&1 &
+  MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$ROOT/src/" /socket=tcp:127.0.0.1:9000 >"$RUN/fastcgi.log" 2>&1 &
   echo $! >"$RUN/fastcgi.pid"
   nginx -p "$ROOT/" -c conf/nginx.conf
   wait_port 9000; wait_port 8080
@@ -54,6 +54,7 @@ case "${1:-start}" in
     cp src/Master/Css/top.jpg src/Master/Css/Body.jpg "$RUN/"
     trap 'stop; cp "$RUN/top.jpg" "$RUN/Body.jpg" src/Master/Css/' EXIT
     start
-    MAILDIR="$RUN/Maildir" DATABASE="$RUN/UniBook.db" dotnet test tests/SiteTests -nologo
+    MAILDIR="$RUN/Maildir" DATABASE="$RUN/UniBook.db" dotnet test tests/SiteTests -nologo | tee "$RUN/test.log"
+    sed -n 's/.*Failed: *\([0-9]*\), *Passed: *\([0-9]*\).*/\2 passed, \1 failed/p' "$RUN/test.log"
     ;;
 esac

@@ -21,8 +21,6 @@ namespace MySite
                 MailAddress from = new MailAddress(senderEmail, senderDisplayName, Encoding.UTF8);
                 MailAddress to = new MailAddress(recipientEmail, recipientDisplayName, Encoding.UTF8);
                 SmtpClient client = new SmtpClient();
-                client.Host = "smtp.mail.yahoo.com";
-                client.Port = 25;
                 client.EnableSsl = false;
                 client.DeliveryMethod = SmtpDeliveryMethod.Network;
                 client.UseDefaultCredentials = false;
