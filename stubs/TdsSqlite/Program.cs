@@ -170,6 +170,10 @@ class Session
                 }
             }
         }
+        catch (Exception e) when (e is not IOException)
+        {
+            Console.Error.WriteLine("TdsSqlite: connection closed: " + e.Message);
+        }
         catch (IOException) { }
         finally { stream.Dispose(); db.Dispose(); }
     }
