@@ -68,6 +68,9 @@ public class Browser
         return await Read(await http.PostAsync(new Uri(Url, action), content));
     }
 
+    // prefix and six hex digits, so that a test finds its own rows in a database that other tests share.
+    public static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
+
     public static Dictionary<string, string> Fields(params string[] idsAndValues)
     {
         var fields = new Dictionary<string, string>();

@@ -6,8 +6,6 @@ namespace SiteTests;
 [Collection("site")]
 public class MemberTests
 {
-    static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
-
     // The bodies of every mail the SMTP server took for address, from its Maildir.
     static string MailsTo(string address)
     {
@@ -31,7 +29,7 @@ public class MemberTests
 
     static async Task<(string user, string email)> Member()
     {
-        string user = Unique("user");
+        string user = Browser.Unique("user");
         await Register(user, "pass1", user + "@site.test");
         return (user, user + "@site.test");
     }
@@ -50,7 +48,7 @@ public class MemberTests
     {
         var admin = new Browser();
         await admin.Open("/Admin/mailmsg.aspx");
-        string welcome = Unique("خوش آمدید ");
+        string welcome = Browser.Unique("خوش آمدید ");
         await admin.Post("ImageButton1", Browser.Fields("TextBox1", welcome));
 
         var (first, firstEmail) = await Member();
@@ -59,9 +57,9 @@ public class MemberTests
         Assert.Contains("کاربر عزیز" + second, MailsTo(secondEmail));
         Assert.Contains(welcome, MailsTo(secondEmail));
 
-        var b = await Register(Unique("user"), "x", firstEmail);
+        var b = await Register(Browser.Unique("user"), "x", firstEmail);
         Assert.Contains("ایمیل وارد شده توسط کاربر دیگری ثبت شده است", b.Text);
-        b = await Register(first, "x", Unique("other") + "@site.test");
+        b = await Register(first, "x", Browser.Unique("other") + "@site.test");
         Assert.Contains("نام کاربری  معتبر نمی باشد", b.Text);
         await admin.Open("/Admin/WebForm5.aspx");
         Assert.Contains("<td>" + first + "</td><td>" + firstEmail + "</td>", admin.Html);
@@ -152,7 +150,7 @@ public class MemberTests
     {
         var (_, first) = await Member();
         var (_, second) = await Member();
-        string text = Unique("خبرنامه ");
+        string text = Browser.Unique("خبرنامه ");
         var b = new Browser();
         await b.Open("/Admin/WebForm2.aspx");
         await b.Post("Button1", Browser.Fields("txtsubject", "خبرنامه", "txtnote", text));

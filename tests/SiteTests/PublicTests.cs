@@ -5,8 +5,6 @@ namespace SiteTests;
 [Collection("site")]
 public class PublicTests
 {
-    static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
-
     // Makes collection 3 if it is missing, posts a news item into it and returns the item's id.
     static async Task<string> PostNews(string subject, string text)
     {
@@ -24,7 +22,7 @@ public class PublicTests
     [Fact]
     public async Task PostedNewsShowsOnEveryNewsPage()
     {
-        string first = Unique("خبر "), second = Unique("خبر ");
+        string first = Browser.Unique("خبر "), second = Browser.Unique("خبر ");
         string firstId = await PostNews(first, "<p>متن خبر اول</p>");
         string secondId = await PostNews(second, "<p>متن خبر دوم</p>");
         Assert.True(int.Parse(secondId) > int.Parse(firstId));
@@ -55,8 +53,8 @@ public class PublicTests
     [Fact]
     public async Task CommentsBelongToTheirNewsItem()
     {
-        string firstId = await PostNews(Unique("نظر "), "متن"), secondId = await PostNews(Unique("نظر "), "متن");
-        string firstComment = Unique("نظر اول "), secondComment = Unique("نظر دوم ");
+        string firstId = await PostNews(Browser.Unique("نظر "), "متن"), secondId = await PostNews(Browser.Unique("نظر "), "متن");
+        string firstComment = Browser.Unique("نظر اول "), secondComment = Browser.Unique("نظر دوم ");
         var b = new Browser();
         await b.Open("/NewsIdea.aspx?id=" + firstId);
         await b.Post("ImageButton1", Browser.Fields("TextBox1", "علی", "TextBox2", firstComment));
@@ -71,9 +69,9 @@ public class PublicTests
     [Fact]
     public async Task MasterSearchBoxFindsNewsBySubjectOrText()
     {
-        string word = Unique("واژه");
-        await PostNews(Unique("جستجو "), "<p>این خبر " + word + " دارد</p>");
-        string subjectMatch = Unique(word.Substring(0, 4));
+        string word = Browser.Unique("واژه");
+        await PostNews(Browser.Unique("جستجو "), "<p>این خبر " + word + " دارد</p>");
+        string subjectMatch = Browser.Unique(word.Substring(0, 4));
         await PostNews(subjectMatch, "متن");
         var b = new Browser();
         await b.Open("/Default.aspx");
@@ -88,7 +86,7 @@ public class PublicTests
     [Fact]
     public async Task IdeasAreStoredAndNewsIsDeleted()
     {
-        string masterIdea = Unique("نظر از کادر "), pageIdea = Unique("نظر از صفحه ");
+        string masterIdea = Browser.Unique("نظر از کادر "), pageIdea = Browser.Unique("نظر از صفحه ");
         var b = new Browser();
         await b.Open("/Default.aspx");
         await b.Post("btnIdea", Browser.Fields("txtUserNameIdea", "مریم", "txtDesIdea", masterIdea));
@@ -99,7 +97,7 @@ public class PublicTests
         Assert.Contains("<td>مریم</td><td>" + masterIdea, b.Html);
         Assert.Contains("<td>سارا</td><td>" + pageIdea, b.Html);
 
-        string subject = Unique("حذف ");
+        string subject = Browser.Unique("حذف ");
         string id = await PostNews(subject, "متن");
         await b.Open("/Admin/WebForm13.aspx");
         Assert.Contains(subject, b.Html);
@@ -112,7 +110,7 @@ public class PublicTests
     [Fact]
     public async Task NotesBoardAndMasterFrame()
     {
-        string note = Unique("یادداشت ");
+        string note = Browser.Unique("یادداشت ");
         var b = new Browser();
         await b.Open("/Notedizain.aspx");
         await b.Post("ImageButton1", Browser.Fields("TextBox1", "نگار", "TextBox2", note));

@@ -20,7 +20,7 @@ public class SettingsTests
     {
         var b = new Browser();
         await b.Open(page);
-        value += " " + Guid.NewGuid().ToString("N").Substring(0, 6);
+        value = Browser.Unique(value + " ");
         Assert.DoesNotContain(value, b.Html);
         await b.Post("ImageButton1", Browser.Fields("TextBox1", value));
         Assert.Contains(message, b.Text);
@@ -35,7 +35,7 @@ public class SettingsTests
     {
         var b = new Browser();
         await b.Open(page);
-        string name = "مورد " + Guid.NewGuid().ToString("N").Substring(0, 6);
+        string name = Browser.Unique("مورد ");
         await b.Post("ImageButton1", Browser.Fields(firstField, firstValue, secondField, name));
         var row = System.Text.RegularExpressions.Regex.Match(b.Html, "<td>(\\d+)</td>(<td>[^<]*</td>)*<td>" + name);
         Assert.True(row.Success, b.Html);
