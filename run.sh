@@ -7,7 +7,7 @@ ROOT=$PWD RUN=$PWD/run
 
 install() {
   local need="" p
-  for p in mono-complete mono-fastcgi-server4 nginx-light ckeditor3 python3-aiosmtpd; do
+  for p in mono-complete mono-fastcgi-server4 nginx-light ckeditor3 python3-aiosmtpd openssl; do
     dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
   done
   if [ -n "$need" ]; then
@@ -30,10 +30,15 @@ start() {
   mkdir -p "$RUN" src/UserImage
   dotnet stubs/TdsSqlite/bin/Debug/net10.0/TdsSqlite.dll 14330 "$RUN/UniBook.db" src/App_Data/UniBook.sql >"$RUN/tds.log" 2>&1 &
   echo $! >"$RUN/tds.pid"
-  /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$RUN/Maildir" >"$RUN/smtp.log" 2>&1 &
+  if [ ! -f "$RUN/smtp.crt" ]; then # the mail server's own certificate, trusted by the site's Mono only
+    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=127.0.0.1 -addext subjectAltName=IP:127.0.0.1 \
+      -keyout "$RUN/smtp.key" -out "$RUN/smtp.crt" 2>/dev/null
+    XDG_CONFIG_HOME="$RUN/config" cert-sync --quiet --user "$RUN/smtp.crt"
+  fi
+  /usr/bin/python3 stubs/MailServer/server.py 127.0.0.1:2525 "$RUN/Maildir" "$RUN/smtp.crt" "$RUN/smtp.key" >"$RUN/smtp.log" 2>&1 &
   echo $! >"$RUN/smtp.pid"
   wait_port 14330; wait_port 2525
-  MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$ROOT/src/" /socket=tcp:127.0.0.1:9000 >"$RUN/fastcgi.log" 2>&1 &
+  MONO_IOMAP=all XDG_CONFIG_HOME="$RUN/config" fastcgi-mono-server4 /applications=/:"$ROOT/src/" /socket=tcp:127.0.0.1:9000 >"$RUN/fastcgi.log" 2>&1 &
   echo $! >"$RUN/fastcgi.pid"
   nginx -p "$ROOT/" -c conf/nginx.conf
   wait_port 9000; wait_port 8080

@@ -21,7 +21,7 @@ namespace MySite
                 MailAddress from = new MailAddress(senderEmail, senderDisplayName, Encoding.UTF8);
                 MailAddress to = new MailAddress(recipientEmail, recipientDisplayName, Encoding.UTF8);
                 SmtpClient client = new SmtpClient();
-                client.EnableSsl = false;
+                client.EnableSsl = true;
                 client.DeliveryMethod = SmtpDeliveryMethod.Network;
                 client.UseDefaultCredentials = false;
 
@@ -43,7 +43,7 @@ namespace MySite
             catch
             {
 
-                return true;
+                return false;
             }
         }
 
