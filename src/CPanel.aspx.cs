@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Web;
 using System.Web.UI;
@@ -17,11 +18,11 @@ namespace MySite
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
 
-            if (con.Back_Query("select username from info where username='" + txtuser.Text.Replace("'", "''") + "' and password='" + txtpass.Text.Replace("'", "''") + "' ") != "0")
+            if (PasswordHash.Verify(txtpass.Text, con.Back_Query("select password from info where username=@username", new SqlParameter("@username", txtuser.Text))))
             {
 
 
-                Application["username"] = txtuser.Text;
+                Session["username"] = txtuser.Text;
                 Response.Redirect("~/Admin/Admin.aspx");
             }
             else

@@ -59,13 +59,13 @@ namespace MySite
 
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
-            Response.Redirect("~/Search.aspx?Serach=" + Text1.Text);
+            Response.Redirect("~/Search.aspx?Serach=" + Server.UrlEncode(Text1.Text));
         }
         protected void ImageButton3_Click(object sender, ImageClickEventArgs e)
         {
-            if (con.Back_Query("select username from info where username=@username and password=@password ", new SqlParameter("@username", txtuser.Text), new SqlParameter("@password", txtpass.Text)) == txtuser.Text)
+            if (PasswordHash.Verify(txtpass.Text, con.Back_Query("select password from info where username=@username", new SqlParameter("@username", txtuser.Text))))
             {
-                con.ExecuteNonQuery("insert into io values(@username,@ip,@entry,N'0')", new SqlParameter("@username", txtuser.Text), new SqlParameter("@ip", ips), new SqlParameter("@entry", dt.CrentTime_Date()));
+                con.ExecuteNonQuery("insert into io values(@username,@ip,@entry,N'0')", new SqlParameter("@username", txtuser.Text), new SqlParameter("@ip", Request.UserHostAddress), new SqlParameter("@entry", dt.CrentTime_Date()));
                 Session["Username"] = txtuser.Text;
                 Response.Redirect("~/Default.aspx");
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Web;
 using System.Web.Security;
@@ -16,11 +17,11 @@ namespace MySite
         string ips = System.Net.Dns.GetHostName();
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Application["Username"] != null)
+            if (Session["Username"] != null)
             {
-                con.Back_Query("update io set exity ='" + dt.CrentTime_Date() + "' where username='" + Application["username"].ToString().Replace("'", "''") + "'");
+                con.Back_Query("update io set exity ='" + dt.CrentTime_Date() + "' where username='" + Session["username"].ToString().Replace("'", "''") + "'");
 
-                Application["Username"] = null;
+                Session["Username"] = null;
                 Response.Redirect("~/Default.aspx");
             }
 
@@ -28,12 +29,12 @@ namespace MySite
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
 
-            if (con.Back_Query("select username from info where username='" + txtuser.Text.Replace("'", "''") + "' and password='" + txtpass.Text.Replace("'", "''") + "' ") != "0")
+            if (PasswordHash.Verify(txtpass.Text, con.Back_Query("select password from info where username=@username", new SqlParameter("@username", txtuser.Text))))
             {
-                con.ExecuteNonQuery("insert into io values(N'" + txtuser.Text.Replace("'", "''") + "',N'" + ips + "',N'" + dt.CrentTime_Date() + "',N'0')");
+                con.ExecuteNonQuery("insert into io values(N'" + txtuser.Text.Replace("'", "''") + "',N'" + Request.UserHostAddress + "',N'" + dt.CrentTime_Date() + "',N'0')");
 
 
-                Application["Username"] = txtuser.Text;
+                Session["Username"] = txtuser.Text;
                 Response.Redirect("~/Default.aspx");
             }
             else

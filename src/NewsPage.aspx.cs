@@ -31,7 +31,7 @@ namespace MySite
           
             if (con.ExecuteNonQuery("insert into news values(@subject,@note,@now, N'مدیر سایت','0',@collection)",
                 new SqlParameter("@subject", subject.Text), new SqlParameter("@note", TextBox1.Text),
-                new SqlParameter("@now", dt.CrentTime_Date()), new SqlParameter("@collection", DropDownList1.Text.Substring(0,1))) == "1")
+                new SqlParameter("@now", dt.CrentTime_Date()), new SqlParameter("@collection", DropDownList1.Text.Substring(0, DropDownList1.Text.IndexOf(' ')))) == "1")
             {
                 lblmsg.Text = "ذخیره اطلاعات با موفقیت انجام گردید";
             

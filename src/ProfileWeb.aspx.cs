@@ -41,12 +41,14 @@ namespace MySite
 
         protected void ImageButton2_Click(object sender, ImageClickEventArgs e)
         {
+            if (Session["username"] == null)
+                Response.Redirect("~/Login.aspx");
             if (FileUpload1.HasFile)
             {
-                if (FileUpload1.PostedFile.ContentLength > 40)
+                if (FileUpload1.PostedFile.ContentLength <= 40 * 1024)
                 {
                     filename = FileUpload1.PostedFile.FileName;
-                    ext = filename.Substring(filename.LastIndexOf("."));
+                    ext = System.IO.Path.GetExtension(filename);
                     ext = ext.ToLower();
                     typeimg = FileUpload1.PostedFile.ContentType;
                     if (ext == ".jpg")
@@ -75,10 +77,10 @@ namespace MySite
 
         protected void Button1_Click(object sender, EventArgs e)
         {
-            if (con.Back_Query("select password from info where username=@username", new SqlParameter("@username", Convert.ToString(Session["username"]))) ==oldpass.Text)
+            if (PasswordHash.Verify(oldpass.Text, con.Back_Query("select password from info where username=@username", new SqlParameter("@username", Convert.ToString(Session["username"])))))
             {
                 checkpass.Visible=false;
-             con.Back_Query("update info set password=@password where username=@username", new SqlParameter("@password", newpass.Text), new SqlParameter("@username", Convert.ToString(Session["username"])));
+             con.Back_Query("update info set password=@password where username=@username", new SqlParameter("@password", PasswordHash.Hash(newpass.Text)), new SqlParameter("@username", Convert.ToString(Session["username"])));
              checkpass.Visible=true ;
              checkpass.Text="رمز عبور شما با موفقیت تغییر یافت";
    

@@ -18,7 +18,7 @@ namespace MySite
             {
                 con.View("select id,note,visit,now from subject where id='" + Request.QueryString["id"].ToString().Replace("'", "''") + "'", GridView1);
                 GridView1.DataBind();
-                               con.Back_Query("update subject set visit='" + con.Back_Query("select count(id)+1 from news where id='" + Request.QueryString["id"].ToString().Replace("'", "''") + "'") + "' where id='" + Request.QueryString["id"].ToString().Replace("'", "''") + "'");
+                               con.Back_Query("update subject set visit='" + con.Back_Query("select visit+1 from subject where id='" + Request.QueryString["id"].ToString().Replace("'", "''") + "'") + "' where id='" + Request.QueryString["id"].ToString().Replace("'", "''") + "'");
             }
 
         }

@@ -24,11 +24,11 @@ namespace MySite
             {
                 if (con.Back_Query("select username from info where username='" + txtuser.Text.Replace("'", "''") + "'") == txtuser.Text)
                     lblerror.Text = "نام کاربری  معتبر نمی باشد";
-                else if (con.ExecuteNonQuery("insert into info values(N'" + txtuser.Text.Replace("'", "''") + "','" + txtpass.Text.Replace("'", "''") + "','" + txtemail.Text.Replace("'", "''") + "',N'"+dt.CrentTime_Date()+"') ") == "0")
+                else if (con.ExecuteNonQuery("insert into info values(N'" + txtuser.Text.Replace("'", "''") + "','" + PasswordHash.Hash(txtpass.Text) + "','" + txtemail.Text.Replace("'", "''") + "',N'"+dt.CrentTime_Date()+"') ") == "0")
                     lblerror.Text = "خطایی در ثبت انجام شده است لطفا مجددا اقدام نمایید";
                 else                
                 {
-                    Application["username"] = txtuser.Text;
+                    Session["username"] = txtuser.Text;
                     Response.Redirect("~/default.aspx");
                 }
             }

@@ -9,6 +9,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 using System.Globalization;
+using System.Security.Cryptography;
 
 namespace MySite
 {
@@ -66,6 +67,7 @@ namespace MySite
                DataTable tbl = new DataTable();
                da.Fill(tbl);
                dt.DataSource = tbl;
+               connection.Close();
            }
            catch
            {
@@ -122,6 +124,7 @@ namespace MySite
            }
            catch
            {
+               connection.Close();
                return "0";
            }
 
@@ -147,6 +150,7 @@ namespace MySite
            catch
            {
                command.Parameters.Clear();
+               connection.Close();
                return "0";
            }
 
@@ -208,6 +212,7 @@ namespace MySite
                DataTable tbl = new DataTable();
                da.Fill(tbl);
                Menu.DataSource = tbl;
+               connection.Close();
            }
            catch
            {
@@ -388,5 +393,42 @@ namespace MySite
            return Curent_Day_Week() + Curent_Day() + Cutent_month_String() + Curent_Year();
        }
 
+   }
+   internal class PasswordHash
+   {
+       // What the info table keeps for a password: a random salt and the password's PBKDF2 (SHA-256) hash, in base64.
+       public static string Hash(string password)
+       {
+           byte[] salt = new byte[16];
+           using (var random = RandomNumberGenerator.Create())
+               random.GetBytes(salt);
+           return Convert.ToBase64String(salt.Concat(Derive(password, salt)).ToArray());
+       }
+
+       public static bool Verify(string password, string stored)
+       {
+           byte[] saved;
+           try
+           {
+               saved = Convert.FromBase64String(stored);
+           }
+           catch (FormatException)
+           {
+               return false;
+           }
+           if (saved.Length != 48)
+               return false;
+           byte[] hash = Derive(password, saved.Take(16).ToArray());
+           int diff = 0;
+           for (int i = 0; i < 32; i++)
+               diff |= hash[i] ^ saved[16 + i];
+           return diff == 0;
+       }
+
+       static byte[] Derive(string password, byte[] salt)
+       {
+           using (var kdf = new Rfc2898DeriveBytes(password, salt, 100000, HashAlgorithmName.SHA256))
+               return kdf.GetBytes(32);
+       }
    }
 }

@@ -21,10 +21,10 @@ namespace MySite.Admin
             string filename = "top";
             if (FileUpload1.HasFile)
             {
-                if (FileUpload1.PostedFile.ContentLength>40)
+                if (FileUpload1.PostedFile.ContentLength <= 40 * 1024)
                 {
                     string filepath=FileUpload1.PostedFile.FileName;
-                    string ext=filepath.Substring(filepath.LastIndexOf("."));
+                    string ext=System.IO.Path.GetExtension(filepath);
                     ext=ext.ToLower();
                     string typeimg=FileUpload1.PostedFile.ContentType;
                     if (ext==".jpg")

@@ -23,7 +23,7 @@ namespace MySite.Admin
                 if (FileUpload1.PostedFile.ContentLength <= 100 * 1024)
                 {
                     string filename = FileUpload1.PostedFile.FileName;
-                    string extension = filename.Substring(filename.LastIndexOf("."));
+                    string extension = System.IO.Path.GetExtension(filename);
                     extension = extension.ToLower();
                     if (extension == ".jpg")
                     {

@@ -1,7 +1,7 @@
 -- UniBook database (T-SQL). Columns stand in the order the site's INSERT statements fill them.
 CREATE TABLE setting (sitetitle nvarchar(200), about ntext, pm ntext, EmailMsg ntext);
 INSERT INTO setting VALUES (N'سایت خبری', N'درباره سایت', N'پیام روز', N'به سایت خوش آمدید');
-CREATE TABLE info (id int IDENTITY(1,1) PRIMARY KEY, username nvarchar(50), password nvarchar(50), email nvarchar(100), Date_Register nvarchar(50));
+CREATE TABLE info (id int IDENTITY(1,1) PRIMARY KEY, username nvarchar(50), password nvarchar(100), email nvarchar(100), Date_Register nvarchar(50));
 CREATE TABLE io (id int IDENTITY(1,1) PRIMARY KEY, username nvarchar(50), ipaddress nvarchar(100), entry nvarchar(50), exity nvarchar(50));
 CREATE TABLE news (id int IDENTITY(1,1) PRIMARY KEY, subject nvarchar(200), note ntext, now nvarchar(50), username nvarchar(50), visit nvarchar(10), collection nvarchar(10),
     mark AS (note), [image] AS (N'Images/news.jpg'));

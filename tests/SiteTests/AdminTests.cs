@@ -19,7 +19,7 @@ public class AdminTests
     }
 
     [Theory]
-    [InlineData("/Admin/Image.aspx", "top.jpg", 41, 40, "حجم فایل انتخابی از 40", "تصویری برای لوگوی سایت انتخاب نشده است")]
+    [InlineData("/Admin/Image.aspx", "top.jpg", 40 * 1024, 40 * 1024 + 1, "حجم فایل انتخابی از 40", "تصویری برای لوگوی سایت انتخاب نشده است")]
     [InlineData("/Admin/WebForm4.aspx", "Body.jpg", 100 * 1024, 100 * 1024 + 1, "حجم فایل انتخابی از 100", "تصویری برای پس زمینه سایت انتخاب نشده است")]
     public async Task ImageUploadReplacesTheSiteImageAndRefusesOthers(string page, string target, int goodSize, int badSize, string sizeMessage, string noFileMessage)
     {

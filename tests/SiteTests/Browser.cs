@@ -7,8 +7,16 @@ namespace SiteTests;
 // page's hidden, text and select fields, the fields a test fills in, a clicked button and a file.
 public class Browser
 {
-    readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() })
-        { BaseAddress = new Uri("http://127.0.0.1:8080") };
+    readonly CookieContainer cookies = new CookieContainer();
+    readonly HttpClient http;
+
+    public Browser() => http = new HttpClient(new HttpClientHandler { CookieContainer = cookies }) { BaseAddress = new Uri("http://127.0.0.1:8080") };
+
+    // Forgets the cookies, as when the session has expired.
+    public void EndSession()
+    {
+        foreach (Cookie cookie in cookies.GetAllCookies()) cookie.Expired = true;
+    }
 
     public string Html { get; private set; } = "";
     public Uri Url { get; private set; }
@@ -76,5 +84,18 @@ public class Browser
         var fields = new Dictionary<string, string>();
         for (int i = 0; i < idsAndValues.Length; i += 2) fields[idsAndValues[i]] = idsAndValues[i + 1];
         return fields;
+    }
+}
+
+// The site's database file, for what no page shows or makes.
+public static class Database
+{
+    public static string Scalar(string sql, params object[] values)
+    {
+        using var db = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("DATABASE"));
+        db.Open();
+        var command = new Microsoft.Data.Sqlite.SqliteCommand(sql, db);
+        for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("$" + i, values[i]);
+        return Convert.ToString(command.ExecuteScalar());
     }
 }

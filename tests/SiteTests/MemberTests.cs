@@ -37,7 +37,6 @@ public class MemberTests
     static async Task<Browser> MasterLogin(string user, string password)
     {
         var b = new Browser();
-        await b.Open("/Login.aspx");
         await b.Open("/Default.aspx");
         await b.Post("ImageButton3", Browser.Fields("ctl00$txtuser", user, "ctl00$txtpass", password));
         return b;
@@ -56,11 +55,14 @@ public class MemberTests
         Assert.Contains(welcome, MailsTo(firstEmail));
         Assert.Contains("کاربر عزیز" + second, MailsTo(secondEmail));
         Assert.Contains(welcome, MailsTo(secondEmail));
+        Assert.NotEqual("pass1", Database.Scalar("select password from info where username=$0", first));
 
         var b = await Register(Browser.Unique("user"), "x", firstEmail);
         Assert.Contains("ایمیل وارد شده توسط کاربر دیگری ثبت شده است", b.Text);
         b = await Register(first, "x", Browser.Unique("other") + "@site.test");
         Assert.Contains("نام کاربری  معتبر نمی باشد", b.Text);
+        b = await Register(Browser.Unique("user"), "x", "no address");
+        Assert.Contains("خطا در ارسال ایمیل فعالسازی", b.Text);
         await admin.Open("/Admin/WebForm5.aspx");
         Assert.Contains("<td>" + first + "</td><td>" + firstEmail + "</td>", admin.Html);
         Assert.Contains("<td>" + second + "</td><td>" + secondEmail + "</td>", admin.Html);
@@ -87,12 +89,16 @@ public class MemberTests
     {
         var (user, _) = await Member();
         var b = new Browser();
-        await b.Open("/Login.aspx"); // registering left the member logged in: this visit logs out
         await b.Open("/Login.aspx");
         await b.Post("ImageButton1", Browser.Fields("txtuser", user, "txtpass", "wrong"));
         Assert.Contains("نام کاربری یا رمز عبور معتبر  نمی باشد", b.Text);
         await b.Post("ImageButton1", Browser.Fields("txtuser", user, "txtpass", "pass1"));
         Assert.EndsWith("/Default.aspx", b.Url.AbsolutePath);
+        var other = new Browser();
+        await other.Open("/Login.aspx");
+        Assert.EndsWith("/Login.aspx", other.Url.AbsolutePath);
+        await b.Open("/Default.aspx");
+        Assert.Contains("خروج/" + user, b.Text);
         await b.Open("/Admin/UserIO.aspx");
         Assert.Matches("<td>" + user + "</td><td>[^<]*</td><td>[^<]*</td><td>0</td>", b.Html);
         await b.Open("/Login.aspx");
@@ -105,7 +111,6 @@ public class MemberTests
     public async Task ProfileSavesDetailsPictureAndPassword()
     {
         var b = new Browser();
-        await b.Open("/Login.aspx");
         await b.Open("/ProfileWeb.aspx");
         Assert.EndsWith("/Login.aspx", b.Url.AbsolutePath);
 
@@ -124,11 +129,17 @@ public class MemberTests
         Assert.Contains("value=\"09120000000\"", b.Html);
         Assert.Contains("UserImage/" + user + ".jpg", b.Html);
         Assert.Equal(picture, await b.Bytes("/UserImage/" + user + ".jpg"));
+        await b.Post("ImageButton2", file: ("FileUpload1", "big.jpg", new byte[40 * 1024 + 1]));
+        Assert.Contains("حجم فایل انتخابی از 40", b.Text);
 
         await b.Post("Button1", Browser.Fields("oldpass", "wrong", "newpass", "pass2", "treypass", "pass2"));
         Assert.Contains("رمز عبور شما صحیح نمی باشد", b.Text);
         await b.Post("Button1", Browser.Fields("oldpass", "pass1", "newpass", "pass2", "treypass", "pass2"));
         Assert.Contains("رمز عبور شما با موفقیت تغییر یافت", b.Text);
+        Assert.NotEqual("pass2", Database.Scalar("select password from info where username=$0", user));
+        b.EndSession();
+        await b.Post("ImageButton2", file: ("FileUpload1", "me.jpg", picture));
+        Assert.EndsWith("/Login.aspx", b.Url.AbsolutePath);
         b = await MasterLogin(user, "pass2");
         Assert.Contains("خروج/" + user, b.Text);
     }
@@ -143,6 +154,8 @@ public class MemberTests
         Assert.Contains("نام کاربری یا رمز عبور معتبر  نمی باشد", b.Text);
         await b.Post("ImageButton1", Browser.Fields("txtuser", user, "txtpass", "pass1"));
         Assert.EndsWith("/Admin/Admin.aspx", b.Url.AbsolutePath);
+        await b.Open("/Default.aspx");
+        Assert.Contains("خروج/" + user, b.Text);
     }
 
     [Fact]

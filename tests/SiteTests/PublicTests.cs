@@ -43,11 +43,19 @@ public class PublicTests
         Assert.Matches("<title>\\s*" + first, b.Html);
         Assert.Contains("بازدید: 0", b.Html);
         await b.Open("/WebForm2.aspx?id=" + firstId);
-        Assert.Contains("بازدید: 2", b.Html);
+        Assert.Contains("بازدید: 1", b.Html);
         await b.Post("Button1");
         Assert.EndsWith("/NewsIdea.aspx?Id=" + firstId, b.Url.ToString());
         await b.Open("/WebForm2.aspx?id=999999");
         Assert.Contains("کاربر عزیز خبری با مشخصات درخواستی موجود نمی باشد", b.Text);
+
+        if (Database.Scalar("select count(*) from collection where id=$0", "12") == "0")
+            Database.Scalar("insert into collection values($0, $1)", "12", "علمی");
+        string science = Browser.Unique("خبر ");
+        await b.Open("/NewsPage.aspx");
+        await b.Post("ImageButton1", Browser.Fields("DropDownList1", "12 علمی", "subject", science, "TextBox1", "متن"));
+        await b.Open("/WebForm17.aspx?id=12");
+        Assert.Contains(science, b.Html);
     }
 
     [Fact]
@@ -138,13 +146,11 @@ public class PublicTests
         int id = new Random().Next(100000, 999999);
         await b.Open("/WebForm14.aspx?id=" + id);
         Assert.Contains("کاربر عزیز مطلبی با مشخصات درخواستی موجود نمی باشد", b.Text);
-        using (var db = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + Environment.GetEnvironmentVariable("DATABASE")))
-        {
-            db.Open();
-            new Microsoft.Data.Sqlite.SqliteCommand("insert into subject values(" + id + ", 'مطلب آزمایشی', '0', 'امروز')", db).ExecuteNonQuery();
-        }
+        Database.Scalar("insert into subject values($0, 'مطلب آزمایشی', '0', 'امروز')", id);
         await b.Open("/WebForm14.aspx?id=" + id);
         Assert.Contains("مطلب آزمایشی", b.Html);
         Assert.DoesNotContain("موجود نمی باشد", b.Text);
+        await b.Open("/WebForm14.aspx?id=" + id);
+        Assert.Equal("2", Database.Scalar("select visit from subject where id=$0", id));
     }
 }
