@@ -15,7 +15,6 @@ namespace MySite
 
         ConnectionClass con = new ConnectionClass();
         Date_ dt = new Date_();
-        string ips = System.Net.Dns.GetHostName();
 
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -14,7 +14,6 @@ namespace MySite
     {
         ConnectionClass con = new ConnectionClass();
         Date_ dt = new Date_();
-        string ips = System.Net.Dns.GetHostName();
         protected void Page_Load(object sender, EventArgs e)
         {
             if (Session["Username"] != null)
