@@ -12,7 +12,7 @@ namespace MySite
         protected void Page_Load(object sender, EventArgs e)
         {
             ConnectionClass con = new ConnectionClass();
-            con.View("select id,subject,substring(mark,0,300)as mark from news where (subject like '%" + Request.QueryString["serach"].ToString().Replace("'", "''") + "%') or  (mark like '%" + Request.QueryString["serach"].ToString().Replace("'", "''") + "%')", GridView1);
+            con.View("select id,subject,substring(mark,0,300)as mark from news where (subject like '%" + (Request.QueryString["serach"] ?? "").Replace("'", "''") + "%') or  (mark like '%" + (Request.QueryString["serach"] ?? "").Replace("'", "''") + "%')", GridView1);
             GridView1.DataBind();
             Label5.Text = "نتیجه جستجو " + GridView1.Rows.Count.ToString() + " مورد" ; 
         }

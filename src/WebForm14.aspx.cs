@@ -12,7 +12,7 @@ namespace MySite
         protected void Page_Load(object sender, EventArgs e)
         {
             ConnectionClass con = new ConnectionClass();
-            if (con.Back_Query("select id from subject where id='" + Request.QueryString["id"].ToString().Replace("'", "''") + "'") == "0")
+            if (con.Back_Query("select id from subject where id='" + (Request.QueryString["id"] ?? "").Replace("'", "''") + "'") == "0")
                 lblmsg.Text = "کاربر عزیز مطلبی با مشخصات درخواستی موجود نمی باشد";
             else
             {

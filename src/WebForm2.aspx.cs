@@ -13,7 +13,7 @@ namespace MySite
         protected void Page_Load(object sender, EventArgs e)
         {
             ConnectionClass con = new ConnectionClass();
-            NewsID = Request.QueryString["id"].ToString();
+            NewsID = Request.QueryString["id"] ?? "";
             if (con.Back_Query("select id from news where id='" + NewsID.Replace("'", "''") + "'") == "0")
                 lblerroe.Text = "کاربر عزیز خبری با مشخصات درخواستی موجود نمی باشد";
             else

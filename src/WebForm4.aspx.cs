@@ -20,11 +20,11 @@ namespace MySite
         }
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
-            if (send_mail())
+            if (con.Back_Query("select username from info where username='" + txtuser.Text.Replace("'", "''") + "'") == txtuser.Text)
+                lblerror.Text = "نام کاربری  معتبر نمی باشد";
+            else if (send_mail())
             {
-                if (con.Back_Query("select username from info where username='" + txtuser.Text.Replace("'", "''") + "'") == txtuser.Text)
-                    lblerror.Text = "نام کاربری  معتبر نمی باشد";
-                else if (con.ExecuteNonQuery("insert into info values(N'" + txtuser.Text.Replace("'", "''") + "','" + PasswordHash.Hash(txtpass.Text) + "','" + txtemail.Text.Replace("'", "''") + "',N'"+dt.CrentTime_Date()+"') ") == "0")
+                if (con.ExecuteNonQuery("insert into info values(N'" + txtuser.Text.Replace("'", "''") + "','" + PasswordHash.Hash(txtpass.Text) + "','" + txtemail.Text.Replace("'", "''") + "',N'"+dt.CrentTime_Date()+"') ") == "0")
                     lblerror.Text = "خطایی در ثبت انجام شده است لطفا مجددا اقدام نمایید";
                 else                
                 {
