@@ -26,8 +26,6 @@ namespace MySite
            {
                connection.ConnectionString = ConnectionString;
                connection.Open();
-               SqlDataAdapter dt = new SqlDataAdapter("select fname from info", connection);
-            
                connection.Close();
                return "1";
            }
@@ -39,7 +37,7 @@ namespace MySite
        #endregion
 
        #region Function View from Query 
-       public void View(string SelectQuery, GridView dt)
+       public void View(string SelectQuery, GridView gridView)
        {
            try
            {
@@ -49,14 +47,14 @@ namespace MySite
                SqlDataAdapter da = new SqlDataAdapter(SelectQuery, connection);
                DataTable tbl = new DataTable();
                da.Fill(tbl);
-               dt.DataSource = tbl;
+               gridView.DataSource = tbl;
                connection.Close();
            }
            catch
            {
            }
        }
-       public void ViewDataList(string SelectQuery, DataList dt)
+       public void ViewDataList(string SelectQuery, DataList dataList)
        {
            try
            {
@@ -66,7 +64,7 @@ namespace MySite
                SqlDataAdapter da = new SqlDataAdapter(SelectQuery, connection);
                DataTable tbl = new DataTable();
                da.Fill(tbl);
-               dt.DataSource = tbl;
+               dataList.DataSource = tbl;
                connection.Close();
            }
            catch
@@ -270,15 +268,7 @@ namespace MySite
        #region 
        public string Now()
        {
-
-           if (int.Parse(Day) < 10)
-               Day = Day;
-           if (int.Parse(Month_) < 10)
-               Month_ = Month_;
-
-
-           string now_ = Year_ + "/" + Month_ + "/" + Day;
-           return now_;
+           return Year_ + "/" + Month_ + "/" + Day;
        }
        #endregion
        #region Curent No_Slash Date and time Now
@@ -288,27 +278,24 @@ namespace MySite
            string Year_ = ps.GetYear(DateTime.Now).ToString();
            string Month_ = ps.GetMonth(DateTime.Now).ToString();
            string Day = ps.GetDayOfMonth(DateTime.Now).ToString();
-           string Week = ps.GetDayOfWeek(DateTime.Now).ToString();
            if (int.Parse(Day) < 10)
                Day = "0" + Day;
            if (int.Parse(Month_) < 10)
                Month_ = "0" + Month_;
-           string now_ = Year_ + Month_ + Day;
-           return now_;
+           return Year_ + Month_ + Day;
        }
        #endregion
 
        #region 
        public int Curent_Year()
        {
-           string Year_ = ps.GetYear(DateTime.Now).ToString();
-           return int.Parse(Year_);
+           return ps.GetYear(DateTime.Now);
        }
        #endregion
        #region Function current month String
        public string Cutent_month_String()
        {
-           int Month_ = int.Parse(ps.GetMonth(DateTime.Now).ToString());
+           int Month_ = ps.GetMonth(DateTime.Now);
            string text_month = "1";
            switch (Month_)
            {
@@ -342,8 +329,7 @@ namespace MySite
        #region function Curent Day
        public int Curent_Day()
        {
-           string Day = ps.GetDayOfMonth(DateTime.Now).ToString();
-           return int.Parse(Day);
+           return ps.GetDayOfMonth(DateTime.Now);
        }
        #endregion
        #region function Curent Day of Week
