@@ -8,15 +8,14 @@ namespace MySite
 {
     public class Email
     {
-        public bool send_mail(string subject, string Body, string ResiverEmail)
+        public bool send_mail(string subject, string Body, string recipientEmail)
         {
             try
             {
-                string recipientEmail = ResiverEmail;
                 string senderEmail = "site.info@mail.example";
                 string senderDisplayName = "Info";
 
-                string recipientDisplayName = ResiverEmail;
+                string recipientDisplayName = recipientEmail;
 
                 MailAddress from = new MailAddress(senderEmail, senderDisplayName, Encoding.UTF8);
                 MailAddress to = new MailAddress(recipientEmail, recipientDisplayName, Encoding.UTF8);
@@ -26,7 +25,7 @@ namespace MySite
                 client.UseDefaultCredentials = false;
 
 
-                client.Credentials = new NetworkCredential("site.info@mail.example", "YOUR_SMTP_PASSWORD");
+                client.Credentials = new NetworkCredential(senderEmail, "YOUR_SMTP_PASSWORD");
 
 
                 using (var message = new MailMessage(from, to))

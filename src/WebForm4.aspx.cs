@@ -13,7 +13,7 @@ namespace MySite
         ConnectionClass con = new ConnectionClass();
         Date_ dt = new Date_();
         string Body, Subject;
-        MySite.Email mail = new  MySite.Email();
+        Email mail = new Email();
         protected void Page_Load(object sender, EventArgs e)
         {
 

@@ -9,7 +9,7 @@ namespace MySite.Admin
 {
     public partial class WebForm2 : System.Web.UI.Page
     {
-        MySite.Email mail = new  MySite.Email();
+        Email mail = new Email();
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
@@ -26,7 +26,7 @@ namespace MySite.Admin
         {
             for (int i = 0; i < DropDownList1.Items.Count; i++)
                 mail.send_mail(txtsubject.Text, txtnote.Text, DropDownList1.Items[i].Value);
-               txtresiver.Text = "ارسال با موفقیت انجام گردید";
+            txtresiver.Text = "ارسال با موفقیت انجام گردید";
         }
         protected void txtresiver_TextChanged(object sender, EventArgs e)
         {
