@@ -65,7 +65,7 @@ namespace MySite
             if (PasswordHash.Verify(txtpass.Text, con.Back_Query("select password from info where username=@username", new SqlParameter("@username", txtuser.Text))))
             {
                 con.ExecuteNonQuery("insert into io values(@username,@ip,@entry,N'0')", new SqlParameter("@username", txtuser.Text), new SqlParameter("@ip", Request.UserHostAddress), new SqlParameter("@entry", dt.CrentTime_Date()));
-                Session["Username"] = txtuser.Text;
+                Session["username"] = txtuser.Text;
                 Response.Redirect("~/Default.aspx");
             }
             else

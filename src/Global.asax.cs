@@ -11,10 +11,10 @@ namespace MySite
         ConnectionClass con = new ConnectionClass();
 
         Date_ dt = new Date_();
-        string ips = System.Net.Dns.GetHostName();
+        string hostName = System.Net.Dns.GetHostName();
         protected void Application_Start(object sender, EventArgs e)
         {
-            con.ExecuteNonQuery("insert into io values(N'کاربرمیهمان',@ip,@entry,N'0')", new SqlParameter("@ip", ips), new SqlParameter("@entry", dt.CrentTime_Date()));
+            con.ExecuteNonQuery("insert into io values(N'کاربرمیهمان',@ip,@entry,N'0')", new SqlParameter("@ip", hostName), new SqlParameter("@entry", dt.CrentTime_Date()));
         }
 
         protected void Session_Start(object sender, EventArgs e)
@@ -41,7 +41,7 @@ namespace MySite
         {
             if (Session["username"] != null)
                 con.Back_Query("update io set exity =@exity where username=@username", new SqlParameter("@exity", dt.CrentTime_Date()), new SqlParameter("@username", Session["username"].ToString()));
-                Session["Username"] = null;
+            Session["username"] = null;
         }
 
         protected void Application_End(object sender, EventArgs e)

@@ -16,11 +16,11 @@ namespace MySite
         Date_ dt = new Date_();
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Session["Username"] != null)
+            if (Session["username"] != null)
             {
                 con.Back_Query("update io set exity ='" + dt.CrentTime_Date() + "' where username='" + Session["username"].ToString().Replace("'", "''") + "'");
 
-                Session["Username"] = null;
+                Session["username"] = null;
                 Response.Redirect("~/Default.aspx");
             }
 
@@ -33,7 +33,7 @@ namespace MySite
                 con.ExecuteNonQuery("insert into io values(N'" + txtuser.Text.Replace("'", "''") + "',N'" + Request.UserHostAddress + "',N'" + dt.CrentTime_Date() + "',N'0')");
 
 
-                Session["Username"] = txtuser.Text;
+                Session["username"] = txtuser.Text;
                 Response.Redirect("~/Default.aspx");
             }
             else
