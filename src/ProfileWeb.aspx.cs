@@ -13,10 +13,8 @@ namespace MySite
     public partial class WebForm10 : System.Web.UI.Page
     {
         ConnectionClass con = new ConnectionClass();
-        Date_ dt = new Date_();
         string filename;
         string ext;
-        string typeimg;
         protected void Page_Load(object sender, EventArgs e)
         {
             if (!IsPostBack)
@@ -50,7 +48,6 @@ namespace MySite
                     filename = FileUpload1.PostedFile.FileName;
                     ext = System.IO.Path.GetExtension(filename);
                     ext = ext.ToLower();
-                    typeimg = FileUpload1.PostedFile.ContentType;
                     if (ext == ".jpg")
                     {
 

@@ -16,9 +16,9 @@ namespace MySite
                 lblmsg.Text = "کاربر عزیز مطلبی با مشخصات درخواستی موجود نمی باشد";
             else
             {
-                con.View("select id,note,visit,now from subject where id='" + Request.QueryString["id"].ToString().Replace("'", "''") + "'", GridView1);
+                con.View("select id,note,visit,now from subject where id='" + Request.QueryString["id"].Replace("'", "''") + "'", GridView1);
                 GridView1.DataBind();
-                               con.Back_Query("update subject set visit='" + con.Back_Query("select visit+1 from subject where id='" + Request.QueryString["id"].ToString().Replace("'", "''") + "'") + "' where id='" + Request.QueryString["id"].ToString().Replace("'", "''") + "'");
+                con.Back_Query("update subject set visit='" + con.Back_Query("select visit+1 from subject where id='" + Request.QueryString["id"].Replace("'", "''") + "'") + "' where id='" + Request.QueryString["id"].Replace("'", "''") + "'");
             }
 
         }

@@ -21,7 +21,7 @@ namespace MySite
                 Title = con.Back_Query("select subject from news where id='" + NewsID.Replace("'", "''") + "'");
                 con.View("select id,subject,visit,now,mark from news where id='" + NewsID.Replace("'", "''") + "'", GridView1);
                 GridView1.DataBind();
-                con.Back_Query("update news set visit='" + con.Back_Query("select visit+1 from news where id='" + NewsID.Replace("'", "''") + "'") + "' where id='" + Request.QueryString["id"].ToString().Replace("'", "''") + "'");
+                con.Back_Query("update news set visit='" + con.Back_Query("select visit+1 from news where id='" + NewsID.Replace("'", "''") + "'") + "' where id='" + NewsID.Replace("'", "''") + "'");
             }
 
         }

@@ -26,7 +26,6 @@ namespace MySite.Admin
                     string filepath=FileUpload1.PostedFile.FileName;
                     string ext=System.IO.Path.GetExtension(filepath);
                     ext=ext.ToLower();
-                    string typeimg=FileUpload1.PostedFile.ContentType;
                     if (ext==".jpg")
                     {
                         FileUpload1.SaveAs(Server.MapPath("/Master/Css/top.jpg"));

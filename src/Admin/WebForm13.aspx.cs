@@ -23,7 +23,7 @@ namespace MySite.Admin
         {
             con.Back_Query("delete from news where id='" + TextBox1.Text.Replace("'", "''") + "'");
             lblmsg.Text = "خبر مورد نظر با موفقیت حذف گردید";
-                        con.View("select id as[کد], SUBSTRING(note,1,25) as [مطلب] from news", GridView1);
+            con.View("select id as[کد], SUBSTRING(note,1,25) as [مطلب] from news", GridView1);
             GridView1.DataBind();
         }
     }

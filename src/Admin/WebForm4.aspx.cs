@@ -17,7 +17,7 @@ namespace MySite.Admin
 
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
-            string p = "Body";
+            string imageName = "Body";
             if (FileUpload1.HasFile)
             {
                 if (FileUpload1.PostedFile.ContentLength <= 100 * 1024)
@@ -27,8 +27,8 @@ namespace MySite.Admin
                     extension = extension.ToLower();
                     if (extension == ".jpg")
                     {
-                        FileUpload1.SaveAs(Server.MapPath("/Master/Css/"+ p + ".jpg"));                        
-                        Image1.ImageUrl = "/Master/Css/" + p + extension;
+                        FileUpload1.SaveAs(Server.MapPath("/Master/Css/"+ imageName + ".jpg"));                        
+                        Image1.ImageUrl = "/Master/Css/" + imageName + extension;
                         lblmsg.Text = "ذخیره اطلاعات با موفقیت انجام گردید";
                     }
                     else
